@@ -24,7 +24,6 @@ public class Program
 		return hints;
 	}
 
-	// Arguments: the stored hint count, then the numbers of the objects already found.
 	public static void Main(string[] args)
 	{
 		PlayerPrefs.SetInt("MagniScoreStored", int.Parse(args[0]));

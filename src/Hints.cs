@@ -61,8 +61,6 @@ public class Hints : MonoBehaviour
 		// then does nothing.
 		if (PlayerPrefs.GetInt("MagniScoreStored")>0)
 		{
-			magniHintNew = PlayerPrefs.GetInt("MagniScoreStored")-1;
-			PlayerPrefs.SetInt("MagniScoreStored", magniHintNew);
 			// WaitForSeconds counts scaled time, so the game is unpaused first; at a time scale of
 			// 0 the hint would never hide.
 			Time.timeScale=1;
@@ -132,6 +130,12 @@ public class Hints : MonoBehaviour
 	}
 	IEnumerator ShowAndHide(GameObject Hint, float delay)
 	{
+		if (Hint.activeSelf)
+		{
+			yield break;
+		}
+		magniHintNew = PlayerPrefs.GetInt("MagniScoreStored")-1;
+		PlayerPrefs.SetInt("MagniScoreStored", magniHintNew);
 		Hint.SetActive(true);
 		// This is 10 seconds with the default delay.
 		yield return new WaitForSeconds(delay);

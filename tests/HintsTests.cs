@@ -39,11 +39,12 @@ public class HintsTests
 		PlayerPrefs.SetInt("Object2No", 0);
 		Time.timeScale = 0;
 		hints.gameObject.SendMessage("OnMouseUp");
-		Assert.Equal(1, PlayerPrefs.GetInt("MagniScoreStored"));
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(hints.Hint1.activeSelf || hints.Hint3.activeSelf);
 		Time.Frame(9.9f);
 		Assert.True(hints.Hint2.activeSelf);
+		hints.gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(1, PlayerPrefs.GetInt("MagniScoreStored"));
 		Time.Frame(0.2f);
 		Assert.False(hints.Hint2.activeSelf);
 	}
