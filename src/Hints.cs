@@ -67,52 +67,52 @@ public class Hints : MonoBehaviour
 
 			// Flags are checked from 1 to 10, so the hint always goes to the lowest-numbered
 			// object whose flag is 0.
-			if ((PlayerPrefs.GetInt("Object1No")==0))
+			if (PlayerPrefs.GetInt("Object1No")==0)
 			{
 				Debug.Log("Hint is : Object1No");
 				StartCoroutine(ShowAndHide(Hint1, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object2No")==0))
+			else if (PlayerPrefs.GetInt("Object2No")==0)
 			{
 				Debug.Log("Hint is : Object2No");
 				StartCoroutine(ShowAndHide(Hint2, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object3No")==0))
+			else if (PlayerPrefs.GetInt("Object3No")==0)
 			{
 				Debug.Log("Hint is : Object3No");
 				StartCoroutine(ShowAndHide(Hint3, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object4No")==0))
+			else if (PlayerPrefs.GetInt("Object4No")==0)
 			{
 				Debug.Log("Hint is : Object4No");
 				StartCoroutine(ShowAndHide(Hint4, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object5No")==0))
+			else if (PlayerPrefs.GetInt("Object5No")==0)
 			{
 				Debug.Log("Hint is : Object5No");
 				StartCoroutine(ShowAndHide(Hint5, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object6No")==0))
+			else if (PlayerPrefs.GetInt("Object6No")==0)
 			{
 				Debug.Log("Hint is : Object6No");
 				StartCoroutine(ShowAndHide(Hint6, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object7No")==0))
+			else if (PlayerPrefs.GetInt("Object7No")==0)
 			{
 				Debug.Log("Hint is : Object7No");
 				StartCoroutine(ShowAndHide(Hint7, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object8No")==0))
+			else if (PlayerPrefs.GetInt("Object8No")==0)
 			{
 				Debug.Log("Hint is : Object8No");
 				StartCoroutine(ShowAndHide(Hint8, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object9No")==0))
+			else if (PlayerPrefs.GetInt("Object9No")==0)
 			{
 				Debug.Log("Hint is : Object9No");
 				StartCoroutine(ShowAndHide(Hint9, delay));
 			}
-			else if ((PlayerPrefs.GetInt("Object10No")==0))
+			else if (PlayerPrefs.GetInt("Object10No")==0)
 			{
 				Debug.Log("Hint is : Object10No");
 				StartCoroutine(ShowAndHide(Hint10, delay));
